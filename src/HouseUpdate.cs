@@ -606,9 +606,9 @@ public class HouseUpdate : MonoBehaviour {
 			// randomStat picks a stat, where 7 is defense and 1 is wealth, and randomDown picks a
 			// second stat from the same table.
 			int randomStat = RollSomeDices.rollDices (1, 7);
-			// randomDown ranges from randomStat - 6 up to randomStat - 1. Results of 0 or less
-			// match no case and land on the default (defense).
-			int randomDown = randomStat - RollSomeDices.rollDices (1, 6);
+			// randomDown ranges from randomStat + 1 up to randomStat + 6, wrapped past 7, so it is
+			// one of the other six stats.
+			int randomDown = randomStat + RollSomeDices.rollDices (1, 6);
 			if (randomDown > 7) {
 				randomDown -= 7;
 			}
