@@ -603,14 +603,14 @@ public class HouseUpdate : MonoBehaviour {
 			return EventList.Decline;
 		case 11:
 
-			// randomStat picks a stat, where 7 is defense and 1 is wealth, and randomDown picks a
+			// randomStat picks a stat, where 7 is defense and 1 is wealth, and otherStat picks a
 			// second stat from the same table.
 			int randomStat = RollSomeDices.rollDices (1, 7);
-			// randomDown ranges from randomStat + 1 up to randomStat + 6, wrapped past 7, so it is
+			// otherStat ranges from randomStat + 1 up to randomStat + 6, wrapped past 7, so it is
 			// one of the other six stats.
-			int randomDown = randomStat + RollSomeDices.rollDices (1, 6);
-			if (randomDown > 7) {
-				randomDown -= 7;
+			int otherStat = randomStat + RollSomeDices.rollDices (1, 6);
+			if (otherStat > 7) {
+				otherStat -= 7;
 			}
 			switch (randomStat) {
 			case 7:
@@ -637,7 +637,7 @@ public class HouseUpdate : MonoBehaviour {
 				break;
 
 			}
-			switch (randomDown) {
+			switch (otherStat) {
 			case 7:
 			default:
 				_edefense += RollSomeDices.rollDices (1, 6);
