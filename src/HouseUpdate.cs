@@ -174,7 +174,7 @@ public class HouseUpdate : MonoBehaviour {
 	public void receiveNewHouseName (InputField newHouseName) {
 
 		// "House " is added here, so the input field should hold only the bare name.
-		_houseName = "House " + newHouseName.text.ToString();
+		_houseName = "House " + newHouseName.text;
 
 	}
 
@@ -265,9 +265,8 @@ public class HouseUpdate : MonoBehaviour {
 		int numberOfWords = UnityEngine.Random.Range (3, 5);
 		_familyMotto = string.Empty;
 
-		for (int i, j = 0; j < numberOfWords; ++j) {
-			i = UnityEngine.Random.Range (2, 6);
-			_familyMotto += RollSomeDices.randomName (i) + " ";
+		for (int i = 0; i < numberOfWords; ++i) {
+			_familyMotto += RollSomeDices.randomName (UnityEngine.Random.Range (2, 6)) + " ";
 		}
 
 		// This drops the trailing space left by the loop. At least 3 words are always added, so
@@ -278,7 +277,7 @@ public class HouseUpdate : MonoBehaviour {
 
 	public void receiveNewFamilyMotto (InputField newFamilyMotto) {
 
-		_familyMotto = newFamilyMotto.text.ToString ();
+		_familyMotto = newFamilyMotto.text;
 
 	}
 
@@ -369,7 +368,7 @@ public class HouseUpdate : MonoBehaviour {
 
 	public void receiveNewLordName (InputField newLordName) {
 
-		_lordName = newLordName.text.ToString();
+		_lordName = newLordName.text;
 
 	}
 
